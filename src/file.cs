@@ -58,6 +58,7 @@ namespace Vallanex {
         /// <param name="data">要转换文本</param>
         /// <returns>转换后的文本</returns>
         static public string toCSV(string data) {
+            data = data.Replace("\"", "\"\"");
             data = data.Replace("\t", "\"\t,\"");
             data = data.Replace("\r\n", "\"\r\n\"");
             data = "\"" + data + "\"";

@@ -37,6 +37,7 @@ namespace Vallanex {
         [Fact]
         public void ToCSVQuotesEachValue() {
             Assert.Equal("\"a\"\t,\"b\"\r\n\"c\"\t,\"d\"", ws_file.toCSV("a\tb\r\nc\td"));
+            Assert.Equal("\"12\"\" 大\"", ws_file.toCSV("12\" 大"));
         }
 
         [Fact]
